@@ -17,7 +17,7 @@ public class Timer : MonoBehaviour
     void Start()
     {
         TimerText = GameObject.Find("TimerText").GetComponent<Text>();
-        TimeTarget = Random.Range(TimeMin, TimeMax);
+        TimeTarget = Random.Range(TimeMin, TimeMax + 1);
     }
     public void reload()
     {
@@ -71,9 +71,8 @@ public class Timer : MonoBehaviour
             TimeTarget = 0;
             PanelPLAY.SetActive(true);
             PanelTimer.SetActive(false);
-            // Int overload, so the draw is whole seconds from TimeMin up to TimeMax - 1; equal
-            // bounds return TimeMin.
-            TimeTarget = Random.Range(TimeMin, TimeMax);
+            // As in reload, TimeMax itself can be drawn.
+            TimeTarget = Random.Range(TimeMin, TimeMax + 1);
             Handheld.Vibrate();
         }
     }

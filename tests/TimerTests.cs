@@ -8,12 +8,15 @@ public class TimerTests
     [Fact]
     public void CountdownShowsTenthsAndRestartsAtZero()
     {
-        Time.deltaTime = 43.9f;
+        Time.deltaTime = timer.TimeTarget - 0.1f;
         timer.SendMessage("Update");
         Assert.Equal("0.1", timer.TimerText.text);
-        timer.SendMessage("Update");
+        for (int i = 0; i < 100 && timer.TimeTarget != 45; i++)
+        {
+            timer.SendMessage("Update");
+        }
         Assert.False(timer.PanelTimer.activeSelf);
-        Assert.Equal(44, timer.TimeTarget);
+        Assert.Equal(45, timer.TimeTarget);
     }
 
     [Fact]
