@@ -9,7 +9,7 @@ public class Timer : MonoBehaviour
     public GameObject PanelTimer, PanelPLAY;
     private int Event;
     public AudioClip s_1, s_2, s_3;
-    private int AudioSource_s;
+    private int SoundIndex;
     public AudioSource myAudioSource;
     public GameObject InputField_Min, InputField_Max;
     public Dropdown dropdown_s;
@@ -27,17 +27,17 @@ public class Timer : MonoBehaviour
     }
     public void reload_s()
     {
-        AudioSource_s = dropdown_s.value;
+        SoundIndex = dropdown_s.value;
         // Dropdown indices 0 to 2 select a clip; any other index replays the current clip.
-        if (AudioSource_s == 0)
+        if (SoundIndex == 0)
         {
             myAudioSource.clip = s_1;
         }
-        if (AudioSource_s == 1)
+        if (SoundIndex == 1)
         {
             myAudioSource.clip = s_2;
         }
-        if (AudioSource_s == 2)
+        if (SoundIndex == 2)
         {
             myAudioSource.clip = s_3;
         }
