@@ -17,7 +17,7 @@ public class Timer : MonoBehaviour
     void Start()
     {
         TimerText = GameObject.Find("TimerText").GetComponent<Text>();
-        TimeTarget = Random.Range(TimeMin, TimeMax + 1);
+        reload();
     }
     public void reload()
     {
@@ -71,8 +71,7 @@ public class Timer : MonoBehaviour
             TimeTarget = 0;
             PanelPLAY.SetActive(true);
             PanelTimer.SetActive(false);
-            // As in reload, TimeMax itself can be drawn.
-            TimeTarget = Random.Range(TimeMin, TimeMax + 1);
+            reload();
             Handheld.Vibrate();
         }
     }
